@@ -16,6 +16,16 @@ namespace DALNETOR
 {
     internal static class Program
     {
+        /// <summary>
+        /// WriteLog's levels.
+        /// </summary>
+        public enum LogType { warning = 1, error = 2 }
+
+        /// <summary>
+        /// QueryRegisterEx's answer for a product that is not registered.
+        /// </summary>
+        public enum productState { Instant }
+
         [DllImport("kernel32.dll")]
         public static extern uint OutputDebugString(string debugMsg);
         [DllImport("kernel32")]

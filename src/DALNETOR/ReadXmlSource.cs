@@ -10,6 +10,11 @@ namespace DALNETOR
     public class ReadXmlSource
     {
         /// <summary>
+        /// ReadNodeString's file ids that are named.
+        /// </summary>
+        public enum NodeType { TBRLinkNode = 5 }
+
+        /// <summary>
         /// readFileId 指定XML文件，StringID 为其中的 string id
         /// </summary>
         public static string ReadNodeString(int readFileId, string StringID)

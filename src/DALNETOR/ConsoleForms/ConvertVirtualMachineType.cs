@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Xml;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DALNETOR.Configure;
-using DALNETOR.DiskController;
 using DALNETOR.MessageForms;
 
 namespace DALNETOR.ConsoleForms

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using DALNETOR.MessageForms;
 using System.Xml;
 using System.Data.OleDb;
-using DALNETOR.OtherForms;
 using ICSharpCode.SharpZipLib.Zip;
-using DALNETOR.MyEventHandler;
 using AxEasyUILib;
 using System.Resources;
 using DALNETOR.UserControlForm;
@@ -89,7 +87,7 @@ namespace DALNETOR.UserControlFormNavigation
         /// </summary>
         public diskDetailResize getDiskDetail(string xmlString)
         {
-            Program.DebugMsg("Resize" + xmlString);
+            Program.DebugMsg("Resize" + xmlString, "", 0);
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(xmlString);
             XmlNode root = doc.DocumentElement;
