@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AxEasyUILib;
+using DALNETOR;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DALNETOR.Tests
+{
+    /// <summary>
+    /// Runs the program as a user starts it, Program.Main on its own UI thread, and works its
+    /// windows from the test thread: clicks are posted, so a modal dialog that one opens can be
+    /// answered.
+    /// </summary>
+    public static class App
+    {
+        public static readonly string Folder;
+        private static Thread thread;
+        private static Exception failure;
+
+        /// <summary>
+        /// The program builds its paths on a base folder that ends with a separator, as an exe's
+        /// does; the test runner's domain gives its folder without one.
+        /// </summary>
+        static App()
+        {
+            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain)
+                .GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
+            setup.ApplicationBase = setup.ApplicationBase.TrimEnd('/') + "/";
+            Folder = AppDomain.CurrentDomain.BaseDirectory;
+        }
+
+        public static LoadMain Window { get { return DALNETOR.Main.mainUI; } }
+
+        /// <summary>
+        /// Starts the program on a fresh copy of the shipped engine state, or on the given state
+        /// text, and waits for the home page.
+        /// </summary>
+        public static LoadMain Start(string engineXml = null, bool waitForHome = true)
+        {
+            string state = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid() + ".xml");
+            if (engineXml == null) File.Copy(Folder + "engine.xml", state);
+            else File.WriteAllText(state, engineXml);
+            AxEasyUI.StateFile = state;
+            AxEasyUI.RunMilliseconds = 600;
+            DALNETOR.Main.mainUI = null;
+            MethodInfo main = typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            failure = null;
+            thread = new Thread(() =>
+            {
+                try { main.Invoke(null, new object[] { new string[0] }); }
+                catch (Exception e) { failure = e; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            Until(() => Window != null && Window.IsHandleCreated, false);
+            if (waitForHome) Until(() => Find<Control>("link_CloneDrive") != null);
+            return Window;
+        }
+
+        public static void Stop()
+        {
+            if (Window == null || !Window.IsHandleCreated) return;
+            Window.BeginInvoke(new Action(() =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Window).ToArray()) form.Close();
+                Window.Close();
+            }));
+            thread.Join(10000);
+        }
+
+        public static T Get<T>(Func<T> read)
+        {
+            return (T)Window.Invoke(read);
+        }
+
+        public static void Do(Action action)
+        {
+            Window.Invoke(action);
+        }
+
+        /// <summary>Waits until the condition, read on the UI thread, holds.</summary>
+        public static void Until(Func<bool> condition, bool onUi = true, int seconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!Holds(condition, onUi))
+            {
+                if (failure != null) throw new InvalidOperationException("The program failed.", failure);
+                if (DateTime.Now > end) throw new TimeoutException("The program did not get there in time.");
+                Thread.Sleep(50);
+            }
+        }
+
+        private static bool Holds(Func<bool> condition, bool onUi)
+        {
+            try
+            {
+                return onUi ? Get(condition) : condition();
+            }
+            catch (InvalidOperationException)
+            {
+                // The window's handle is made again while it starts.
+                return false;
+            }
+        }
+
+        private static IEnumerable<Control> Tree(Control root)
+        {
+            yield return root;
+            foreach (Control child in root.Controls)
+                foreach (Control c in Tree(child))
+                    yield return c;
+        }
+
+        /// <summary>The visible control of that name in the open windows, newest window first; call on the UI thread.</summary>
+        public static T Find<T>(string name) where T : Control
+        {
+            return Application.OpenForms.Cast<Form>().Reverse().SelectMany(Tree)
+                .OfType<T>().FirstOrDefault(c => c.Name == name && c.Visible);
+        }
+
+        public static T Control<T>(string name) where T : Control
+        {
+            Until(() => Find<T>(name) != null);
+            return Get(() => Find<T>(name));
+        }
+
+        public static T Form<T>() where T : Form
+        {
+            Until(() => Application.OpenForms.OfType<T>().Any(f => f.Visible));
+            return Get(() => Application.OpenForms.OfType<T>().First(f => f.Visible));
+        }
+
+        /// <summary>Clicks a control as a user does, without waiting for what the click opens.</summary>
+        public static void Click(Control control)
+        {
+            Window.BeginInvoke(new Action(() =>
+            {
+                if (control is IButtonControl) ((IButtonControl)control).PerformClick();
+                else if (control is LinkLabel)
+                    Raise(control, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(((LinkLabel)control).Links[0]));
+                else Raise(control, "OnClick", EventArgs.Empty);
+            }));
+        }
+
+        public static void Click(string name)
+        {
+            Click(Control<Control>(name));
+        }
+
+        public static void Click(ToolStripItem item)
+        {
+            Window.BeginInvoke(new Action(item.PerformClick));
+        }
+
+        private static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
+        }
+
+        /// <summary>Answers the next message box and returns its text.</summary>
+        public static string Answer(DialogResult answer)
+        {
+            CYMessageBox box = Form<CYMessageBox>();
+            return Get(() =>
+            {
+                string text = Find<Label>("lbl_Text").Text;
+                box.DialogResult = answer;
+                return text;
+            });
+        }
+
+        /// <summary>The text of the program's string file entry.</summary>
+        public static string Text(int file, string id)
+        {
+            return ReadXmlSource.ReadNodeString(file, id);
+        }
+
+        /// <summary>The job buttons of the left list, top to bottom.</summary>
+        public static string[] Jobs()
+        {
+            return Get(() => Tree(Window).Where(c => c.Name == "Btn_Item").OrderBy(c => c.Top).Select(c => c.Text).ToArray());
+        }
+    }
+}
