@@ -143,9 +143,10 @@ namespace DALNETOR.Tests
         {
             Window.BeginInvoke(new Action(() =>
             {
-                if (control is IButtonControl) ((IButtonControl)control).PerformClick();
-                else if (control is LinkLabel)
+                // A LinkLabel is a button control too, but PerformClick only follows a focused link.
+                if (control is LinkLabel)
                     Raise(control, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(((LinkLabel)control).Links[0]));
+                else if (control is IButtonControl) ((IButtonControl)control).PerformClick();
                 else Raise(control, "OnClick", EventArgs.Empty);
             }));
         }
@@ -182,6 +183,14 @@ namespace DALNETOR.Tests
         public static string Text(int file, string id)
         {
             return ReadXmlSource.ReadNodeString(file, id);
+        }
+
+        /// <summary>The texts of the engine state's nodes at that path.</summary>
+        public static string[] Engine(string xpath)
+        {
+            System.Xml.XmlDocument state = new System.Xml.XmlDocument();
+            state.Load(AxEasyUI.StateFile);
+            return state.DocumentElement.SelectNodes(xpath).Cast<System.Xml.XmlNode>().Select(n => n.InnerText).ToArray();
         }
 
         /// <summary>The job buttons of the left list, top to bottom.</summary>
