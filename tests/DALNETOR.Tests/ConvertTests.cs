@@ -1,0 +1,85 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DALNETOR.ConsoleForms;
+using Xunit;
+
+namespace DALNETOR.Tests
+{
+    public class ConvertTests : IDisposable
+    {
+        public void Dispose()
+        {
+            App.Stop();
+        }
+
+        private static void OpenConvert()
+        {
+            App.Start();
+            App.Click("link_ConvertVHD");
+            ListBox source = App.Control<ListBox>("lst_Source");
+            App.Until(() => source.Items.Count > 0 && !Application.OpenForms.OfType<MessageForms.MessageLoadFormWait>().Any());
+        }
+
+        /// <summary>Browses to a folder: the folder dialog is answered with OK on that path.</summary>
+        private static string Browse(string folder)
+        {
+            ConvertVirtualMachineType page = App.Get(() => App.Find<ConvertVirtualMachineType>("ConvertVirtualMachineType"));
+            FolderBrowserDialog dialog = (FolderBrowserDialog)typeof(ConvertVirtualMachineType)
+                .GetField("folderBrowserDialog1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+            App.Do(() => dialog.SelectedPath = folder);
+            App.Click("btn_Browse");
+            App.Until(() => Application.OpenForms.Count > 1);
+            App.Do(() => Application.OpenForms[Application.OpenForms.Count - 1].DialogResult = DialogResult.OK);
+            App.Until(() => Application.OpenForms.Count == 1);
+            return App.Get(() => App.Find<TextBox>("txt_Path").Text);
+        }
+
+        private static void RunToTheEnd()
+        {
+            App.Click("Btn_Start");
+            Label percent = App.Control<Label>("lbl_Percent");
+            App.Until(() => percent.Text == App.Text(1, "Clone_Progress_Done"));
+        }
+
+        [Fact]
+        public void ConvertToVhdEndsAsAGreyedImageJob()
+        {
+            OpenConvert();
+            string path = Browse(@"D:\Images");
+            App.Click("btn_Next");
+            Assert.Equal("Source: Disk 1 (System) (465.76 G)", App.Control<Label>("lbl_Source").Text);
+            Assert.Equal("Image file: " + path + " (VHD)", App.Control<Label>("lbl_Destination").Text);
+            RunToTheEnd();
+            App.Until(() => App.Jobs().Contains(path), false);
+            Assert.Equal(Color.Silver, App.Get(() => App.Window.Controls.Find("Btn_Item", true).Single(b => b.Text == path).BackColor));
+            Assert.Equal(new[] { "0" }, App.Engine("task[num=4]/dstDisk"));
+            Assert.Equal(new[] { "0" }, App.Engine("task[num=4]/novss"));
+        }
+
+        [Fact]
+        public void PathRulesAndPreviousRestoreThePage()
+        {
+            OpenConvert();
+            Assert.False(App.Control<Button>("btn_Next").Enabled);
+            Assert.Matches(@"^D:\\\d{12}\.vhd$", Browse(@"D:\"));
+            string path = Browse(@"D:\Images");
+            Assert.Matches(@"^D:\\Images\\\d{12}\.vhd$", path);
+            App.Click("btn_Next");
+            App.Click("Btn_Previous");
+            ListBox source = App.Control<ListBox>("lst_Source");
+            App.Until(() => source.Items.Count > 0 && !Application.OpenForms.OfType<MessageForms.MessageLoadFormWait>().Any());
+            Assert.Equal(path, App.Control<TextBox>("txt_Path").Text);
+            Assert.True(App.Control<RadioButton>("rdo_VHD").Checked);
+            Assert.True(App.Control<Button>("btn_Next").Enabled);
+            // Without the shadow copy the task is added with Novss 1.
+            CheckBox shadow = App.Control<CheckBox>("chk_Shadow");
+            App.Do(() => shadow.Checked = false);
+            App.Click("btn_Next");
+            RunToTheEnd();
+            Assert.Equal(new[] { "1" }, App.Engine("task[num=4]/novss"));
+        }
+    }
+}
