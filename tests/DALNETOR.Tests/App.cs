@@ -14,6 +14,23 @@ using Xunit;
 namespace DALNETOR.Tests
 {
     /// <summary>
+    /// A test class that works the program through App; it stops the program after each test.
+    /// </summary>
+    public abstract class AppTests : IDisposable
+    {
+        protected AppTests()
+        {
+            // Before a test method touches the program's types, whose static fields hold paths.
+            Assert.EndsWith("/", App.Folder);
+        }
+
+        public void Dispose()
+        {
+            App.Stop();
+        }
+    }
+
+    /// <summary>
     /// Runs the program as a user starts it, Program.Main on its own UI thread, and works its
     /// windows from the test thread: clicks are posted, so a modal dialog that one opens can be
     /// answered.
@@ -68,11 +85,14 @@ namespace DALNETOR.Tests
         public static void Stop()
         {
             if (Window == null || !Window.IsHandleCreated) return;
+            // Dialogs first, so that no handler that opened one goes on after the window is gone.
             Window.BeginInvoke(new Action(() =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Window).ToArray()) form.Close();
-                Window.Close();
             }));
+            Until(() => Application.OpenForms.Count == 1);
+            Thread.Sleep(200);
+            Window.BeginInvoke(new Action(Window.Close));
             thread.Join(10000);
         }
 
@@ -188,8 +208,8 @@ namespace DALNETOR.Tests
         /// <summary>The texts of the engine state's nodes at that path.</summary>
         public static string[] Engine(string xpath)
         {
-            System.Xml.XmlDocument state = new System.Xml.XmlDocument();
-            state.Load(AxEasyUI.StateFile);
+            // Read as the engine reads it, not while it writes.
+            System.Xml.XmlDocument state = AxEasyUI.LoadState();
             return state.DocumentElement.SelectNodes(xpath).Cast<System.Xml.XmlNode>().Select(n => n.InnerText).ToArray();
         }
 

@@ -5,13 +5,8 @@ using Xunit;
 
 namespace DALNETOR.Tests
 {
-    public class CloneTests : IDisposable
+    public class CloneTests : AppTests
     {
-        public void Dispose()
-        {
-            App.Stop();
-        }
-
         /// <summary>Picks the disks in the selector of the open wizard page (index -1: none).</summary>
         private static void Choose(int source, int destination)
         {

@@ -8,13 +8,8 @@ using Xunit;
 
 namespace DALNETOR.Tests
 {
-    public class ConvertTests : IDisposable
+    public class ConvertTests : AppTests
     {
-        public void Dispose()
-        {
-            App.Stop();
-        }
-
         private static void OpenConvert()
         {
             App.Start();
@@ -29,12 +24,14 @@ namespace DALNETOR.Tests
             ConvertVirtualMachineType page = App.Get(() => App.Find<ConvertVirtualMachineType>("ConvertVirtualMachineType"));
             FolderBrowserDialog dialog = (FolderBrowserDialog)typeof(ConvertVirtualMachineType)
                 .GetField("folderBrowserDialog1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+            TextBox path = App.Control<TextBox>("txt_Path");
+            string before = App.Get(() => path.Text);
             App.Do(() => dialog.SelectedPath = folder);
             App.Click("btn_Browse");
             App.Until(() => Application.OpenForms.Count > 1);
             App.Do(() => Application.OpenForms[Application.OpenForms.Count - 1].DialogResult = DialogResult.OK);
-            App.Until(() => Application.OpenForms.Count == 1);
-            return App.Get(() => App.Find<TextBox>("txt_Path").Text);
+            App.Until(() => path.Text != before);
+            return App.Get(() => path.Text);
         }
 
         private static void RunToTheEnd()

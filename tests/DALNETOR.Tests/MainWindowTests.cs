@@ -8,13 +8,8 @@ using Xunit;
 
 namespace DALNETOR.Tests
 {
-    public class MainWindowTests : IDisposable
+    public class MainWindowTests : AppTests
     {
-        public void Dispose()
-        {
-            App.Stop();
-        }
-
         [Fact]
         public void StartShowsBannerMenuJobListAndHomePage()
         {

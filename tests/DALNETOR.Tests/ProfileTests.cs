@@ -7,14 +7,8 @@ namespace DALNETOR.Tests
     /// <summary>
     /// Program's INI readers and writers, through the native profile API replacement.
     /// </summary>
-    public class ProfileTests
+    public class ProfileTests : AppTests
     {
-        public ProfileTests()
-        {
-            // Program's paths start from the base folder that App sets up.
-            Assert.EndsWith("/", App.Folder);
-        }
-
         [Fact]
         public void ConfigValuesRoundTripAndSectionsAreReplacedWhole()
         {

@@ -308,9 +308,9 @@ namespace DALNETOR.UserControlTools
             if (e.ulCmd.ToString() == "34")
             {
                 Program.DebugMsg(e.strEvent, "", 0);
+                stringXml = e.strEvent;
                 if (this.InvokeRequired)
                 {
-                    stringXml = e.strEvent;
                     this.Invoke(new BandListView(OnBandListView), new object[] { e.strEvent });
                     return;
                 }
