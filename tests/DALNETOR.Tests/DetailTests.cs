@@ -49,6 +49,10 @@ namespace DALNETOR.Tests
             Assert.Equal("Mirror Drive: disabled", App.Control<Label>("lbl_Context2").Text);
             Assert.Equal("Buy Now", App.Control<LinkLabel>("linkLabel1").Text);
             Assert.Equal("The latest cloning time: 2026-12-01 10:00", App.Control<Label>("lbl_Context3").Text);
+            App.Click("linkLabel1");
+            MessageForms.MessageBuyNow buy = App.Form<MessageForms.MessageBuyNow>();
+            App.Click("btn_Continue");
+            App.Until(() => !buy.Visible);
         }
 
         [Fact]
