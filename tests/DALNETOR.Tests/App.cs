@@ -205,6 +205,21 @@ namespace DALNETOR.Tests
             return ReadXmlSource.ReadNodeString(file, id);
         }
 
+        /// <summary>Waits until the disk selector of the open wizard page has its disks.</summary>
+        public static ListBox Disks()
+        {
+            ListBox source = Control<ListBox>("lst_Source");
+            Until(() => source.Items.Count > 0 && !Application.OpenForms.OfType<MessageForms.MessageLoadFormWait>().Any());
+            return source;
+        }
+
+        /// <summary>Waits until the progress page reports the run done.</summary>
+        public static void RunEnds()
+        {
+            Label percent = Control<Label>("lbl_Percent");
+            Until(() => percent.Text == Text(1, "Clone_Progress_Done"));
+        }
+
         /// <summary>The texts of the engine state's nodes at that path.</summary>
         public static string[] Engine(string xpath)
         {

@@ -10,21 +10,13 @@ namespace DALNETOR.Tests
         /// <summary>Picks the disks in the selector of the open wizard page (index -1: none).</summary>
         private static void Choose(int source, int destination)
         {
-            ListBox src = App.Control<ListBox>("lst_Source");
+            ListBox src = App.Disks();
             ListBox dst = App.Control<ListBox>("lst_Destination");
-            App.Until(() => src.Items.Count > 0);
             App.Do(() =>
             {
                 src.SelectedIndex = source;
                 dst.SelectedIndex = destination;
             });
-        }
-
-        private static void RunToTheEnd()
-        {
-            App.Click("Btn_Start");
-            Label percent = App.Control<Label>("lbl_Percent");
-            App.Until(() => percent.Text == App.Text(1, "Clone_Progress_Done"));
         }
 
         [Fact]
@@ -36,7 +28,8 @@ namespace DALNETOR.Tests
             App.Click("Btn_Next");
             Assert.Equal("Source: Disk 1 (System) (465.76 G)", App.Control<Label>("lbl_Source").Text);
             Assert.Equal("Destination: Disk 4 (USB) (29.80 G)", App.Control<Label>("lbl_Destination").Text);
-            RunToTheEnd();
+            App.Click("Btn_Start");
+            App.RunEnds();
             App.Until(() => App.Jobs().Contains("Disk 4 (USB)"), false);
             Assert.Equal(new[] { "0" }, App.Engine("task[num=4]/mirror"));
             App.Click("Btn_Home");
@@ -56,7 +49,8 @@ namespace DALNETOR.Tests
             App.Click("Btn_Next");
             Choose(0, 3);
             App.Click("Btn_Next");
-            RunToTheEnd();
+            App.Click("Btn_Start");
+            App.RunEnds();
             App.Until(() => App.Jobs().Contains("Disk 4 (USB)"), false);
             Assert.Equal(new[] { "1" }, App.Engine("task[num=4]/mirror"));
         }

@@ -14,8 +14,7 @@ namespace DALNETOR.Tests
         {
             App.Start();
             App.Click("link_ConvertVHD");
-            ListBox source = App.Control<ListBox>("lst_Source");
-            App.Until(() => source.Items.Count > 0 && !Application.OpenForms.OfType<MessageForms.MessageLoadFormWait>().Any());
+            App.Disks();
         }
 
         /// <summary>Browses to a folder: the folder dialog is answered with OK on that path.</summary>
@@ -34,13 +33,6 @@ namespace DALNETOR.Tests
             return App.Get(() => path.Text);
         }
 
-        private static void RunToTheEnd()
-        {
-            App.Click("Btn_Start");
-            Label percent = App.Control<Label>("lbl_Percent");
-            App.Until(() => percent.Text == App.Text(1, "Clone_Progress_Done"));
-        }
-
         [Fact]
         public void ConvertToVhdEndsAsAGreyedImageJob()
         {
@@ -49,7 +41,8 @@ namespace DALNETOR.Tests
             App.Click("btn_Next");
             Assert.Equal("Source: Disk 1 (System) (465.76 G)", App.Control<Label>("lbl_Source").Text);
             Assert.Equal("Image file: " + path + " (VHD)", App.Control<Label>("lbl_Destination").Text);
-            RunToTheEnd();
+            App.Click("Btn_Start");
+            App.RunEnds();
             App.Until(() => App.Jobs().Contains(path), false);
             Assert.Equal(Color.Silver, App.Get(() => App.Window.Controls.Find("Btn_Item", true).Single(b => b.Text == path).BackColor));
             Assert.Equal(new[] { "0" }, App.Engine("task[num=4]/dstDisk"));
@@ -66,8 +59,7 @@ namespace DALNETOR.Tests
             Assert.Matches(@"^D:\\Images\\\d{12}\.vhd$", path);
             App.Click("btn_Next");
             App.Click("Btn_Previous");
-            ListBox source = App.Control<ListBox>("lst_Source");
-            App.Until(() => source.Items.Count > 0 && !Application.OpenForms.OfType<MessageForms.MessageLoadFormWait>().Any());
+            App.Disks();
             Assert.Equal(path, App.Control<TextBox>("txt_Path").Text);
             Assert.True(App.Control<RadioButton>("rdo_VHD").Checked);
             Assert.True(App.Control<Button>("btn_Next").Enabled);
@@ -75,7 +67,8 @@ namespace DALNETOR.Tests
             CheckBox shadow = App.Control<CheckBox>("chk_Shadow");
             App.Do(() => shadow.Checked = false);
             App.Click("btn_Next");
-            RunToTheEnd();
+            App.Click("Btn_Start");
+            App.RunEnds();
             Assert.Equal(new[] { "1" }, App.Engine("task[num=4]/novss"));
         }
     }

@@ -155,8 +155,7 @@ namespace DALNETOR.Tests
                 split.Panel2.Controls.Clear();
                 split.Panel2.Controls.Add(new CloneProgressControl(split, 1));
             });
-            Label percent = App.Control<Label>("lbl_Percent");
-            App.Until(() => percent.Text == App.Text(1, "Clone_Progress_Done"));
+            App.RunEnds();
             App.Until(() => App.Engine("ver[@task=1]").Length == 4, false);
             Assert.Equal(new[] { "D" }, App.Engine("ver[@task=1][4]/vol"));
         }
