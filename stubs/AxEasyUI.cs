@@ -4,7 +4,6 @@
 // answers through NotifyEvent on a worker thread, as the engine does.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Xml;

@@ -28,7 +28,6 @@ namespace DALNETOR
             timer1.Interval = 300;
             timer1.Tick += new EventHandler(timer1_Tick);
             this.Load += new EventHandler(CloneProgressControl_Load);
-            this.Disposed += delegate { timer1.Dispose(); };
         }
 
         private void CloneProgressControl_Load(object sender, EventArgs e)
