@@ -1,11 +1,13 @@
 // Stand-in for the disk engine control (AxEasyUILib), a device driver that cannot be had here.
 // It keeps the engine's state in one XML file (engine.xml in the program folder), writes it back
 // after each change and computes every reply from it. DoRequest answers at once; DoDispatch
-// answers through NotifyEvent on a worker thread, as the engine does.
+// works on a worker thread and raises NotifyEvent on the thread that created the control, as an
+// ActiveX control's events reach its host.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml;
 
 namespace AxEasyUILib
@@ -40,7 +42,15 @@ namespace AxEasyUILib
         private static readonly object stateLock = new object();
         private static readonly Dictionary<string, int> progress = new Dictionary<string, int>();
 
+        /// <summary>Made on the creating thread; events reach that thread through it.</summary>
+        private readonly Control owner = new Control();
+
         public event _DEasyUIEvents_NotifyEventEventHandler NotifyEvent;
+
+        public AxEasyUI()
+        {
+            owner.CreateControl();
+        }
 
         /// <summary>The state document, or null when it cannot be read.</summary>
         public static XmlDocument LoadState()
@@ -188,8 +198,11 @@ namespace AxEasyUILib
 
         private void Notify(int cmd, string xml)
         {
-            _DEasyUIEvents_NotifyEventEventHandler handler = NotifyEvent;
-            if (handler != null) handler(this, new _DEasyUIEvents_NotifyEventEvent((uint)cmd, xml));
+            owner.BeginInvoke(new Action(() =>
+            {
+                _DEasyUIEvents_NotifyEventEventHandler handler = NotifyEvent;
+                if (handler != null) handler(this, new _DEasyUIEvents_NotifyEventEvent((uint)cmd, xml));
+            }));
         }
 
         private void Dispatch(int cmd, string xml)
