@@ -138,6 +138,7 @@ namespace AxEasyUILib
                         }
                         return percent < 0 ? Error(ErrNoTask) : Ok("<percent>" + percent + "</percent>");
                     case AddCloneTask:
+                        if (root.SelectNodes("Disk").Cast<XmlNode>().All(d => Value(d, "ID") != Value(args, "src"))) return Error(ErrNoDisk);
                         return Ok("<task>" + AddTask(state, args) + "</task>");
                     default:
                         return Error(ErrNoTask);

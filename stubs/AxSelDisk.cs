@@ -53,7 +53,7 @@ namespace AxSelDiskLib
 
         private static string Value(XmlNode node, string name)
         {
-            XmlNode child = node.SelectSingleNode(name);
+            XmlNode child = node == null ? null : node.SelectSingleNode(name);
             return child == null ? "" : child.InnerText;
         }
 
@@ -88,7 +88,7 @@ namespace AxSelDiskLib
             XmlNode src = lst_Source.SelectedIndex < 0 ? null : disks[lst_Source.SelectedIndex];
             XmlNode dst = lst_Destination.SelectedIndex < 0 ? null : disks[lst_Destination.SelectedIndex];
             if (mode == "3")
-                return Choice(src ?? disks[0], null, "0");
+                return Choice(src ?? disks.FirstOrDefault(), null, "0");
             if (src == null || dst == null) return "<xml><err>" + ErrNoDestination + "</err></xml>";
             if (src == dst) return "<xml><err>" + ErrSameDisk + "</err></xml>";
             bool used = state.DocumentElement.SelectNodes("task").Cast<XmlNode>().Any(t => Value(t, "dstID") == Value(dst, "ID"));

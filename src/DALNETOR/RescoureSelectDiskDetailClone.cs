@@ -73,6 +73,7 @@ namespace DALNETOR
             }
             MirrorCloneSetting setting = new MirrorCloneSetting(this.cloneDetail);
             setting.ShowDialog();
+            setting.Dispose();
         }
 
         private void link_MirrorNow_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -108,6 +109,7 @@ namespace DALNETOR
             gotoDiskDetail = 0;
             ViewHistoryVersion version = new ViewHistoryVersion(this.strXml, this.diskID, this.VolumeNumber, this.cloneDiskName, this.cloneDetail);
             version.ShowDialog();
+            version.Dispose();
         }
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -59,7 +59,7 @@ namespace DALNETOR.Tests
         /// Starts the program on a fresh copy of the shipped engine state, or on the given state
         /// text, and waits for the home page.
         /// </summary>
-        public static LoadMain Start(string engineXml = null, bool waitForHome = true)
+        public static LoadMain Start(string engineXml = null, bool waitForHome = true, params string[] args)
         {
             string state = Path.Combine(Path.GetTempPath(), "engine-" + Guid.NewGuid() + ".xml");
             if (engineXml == null) File.Copy(Folder + "engine.xml", state);
@@ -71,7 +71,7 @@ namespace DALNETOR.Tests
             failure = null;
             thread = new Thread(() =>
             {
-                try { main.Invoke(null, new object[] { new string[0] }); }
+                try { main.Invoke(null, new object[] { args }); }
                 catch (Exception e) { failure = e; }
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -203,6 +203,23 @@ namespace DALNETOR.Tests
         public static string Text(int file, string id)
         {
             return ReadXmlSource.ReadNodeString(file, id);
+        }
+
+        /// <summary>The engine state shipped with the program, without its disks.</summary>
+        public static string NoDisks()
+        {
+            return System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(Folder + "engine.xml"), "<Disk>.*?</Disk>", "",
+                System.Text.RegularExpressions.RegexOptions.Singleline);
+        }
+
+        /// <summary>After the error's box is answered, the wizard page stays, with no box and no wait form.</summary>
+        public static void ErrorShownOnce(string page)
+        {
+            Assert.Equal("No disk was found.", Answer(DialogResult.OK));
+            Until(() => Application.OpenForms.Count == 1);
+            Thread.Sleep(1500);
+            Assert.Equal(1, Get(() => Application.OpenForms.Count));
+            Control<Control>(page);
         }
 
         /// <summary>Waits until the disk selector of the open wizard page has its disks.</summary>

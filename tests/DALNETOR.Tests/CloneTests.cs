@@ -71,6 +71,14 @@ namespace DALNETOR.Tests
         }
 
         [Fact]
+        public void EngineWithoutDisksShowsItsErrorOnceAndClosesTheWait()
+        {
+            App.Start(App.NoDisks());
+            App.Click("link_CloneDrive");
+            App.ErrorShownOnce("CloneDrive");
+        }
+
+        [Fact]
         public void DestinationInUseIsClearedOnlyOnYes()
         {
             App.Start();

@@ -50,6 +50,14 @@ namespace DALNETOR.Tests
         }
 
         [Fact]
+        public void EngineWithoutDisksShowsItsErrorOnceAndClosesTheWait()
+        {
+            App.Start(App.NoDisks());
+            App.Click("link_ConvertVHD");
+            App.ErrorShownOnce("ConvertVirtualMachineType");
+        }
+
+        [Fact]
         public void PathRulesAndPreviousRestoreThePage()
         {
             OpenConvert();

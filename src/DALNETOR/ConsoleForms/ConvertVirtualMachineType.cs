@@ -364,6 +364,8 @@ namespace DALNETOR.ConsoleForms
 			}
 			this.rdoVMDK.Checked = true;
 			this.rdo_VHD.Checked = false;
+			// The radio handlers clear the path, so it is restored after them.
+			this.txt_Path.Text = diskDetail.Dstname;
 		}
 
 		private void ConvertVirtualMachine_Load(object sender, EventArgs e)
@@ -396,33 +398,29 @@ namespace DALNETOR.ConsoleForms
 			this.wait = new MessageLoadFormWait();
 			this.timer1.Start();
 			// ShowDialog blocks until the wait form closes, so the timer must be started first.
-			// Its ticks run inside the modal loop and close the form once the engine reports no
-			// error.
+			// Its tick runs inside the modal loop and closes the form.
 			this.wait.ShowDialog(this);
+			this.wait.Dispose();
 		}
 
 		private void timer1_Tick(object sender, EventArgs e)
 		{
+			this.timer1.Stop();
 			string xmlString = this.axSelDisk1.DoRequest(1u, "<xml><type>3</type><backup></backup><selType></selType></xml>");
 			XmlDocument xmlDocument = new XmlDocument();
 			xmlDocument.LoadXml(xmlString);
 			XmlNode documentElement = xmlDocument.DocumentElement;
-			// When err is not 0 and a message exists, the method returns before Stop. The check
-			// then repeats every 500 ms while the wait form stays open.
+			// One check: an error is shown once if it has a message, and the wait form closes
+			// either way.
 			if (documentElement.SelectSingleNode("err").InnerText != "0")
 			{
 				string text = ErrorInfoRes.ErrorrInfoCode(xmlString);
 				if (text != "")
 				{
 					CYMessageBox.Show(text, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
-					return;
 				}
 			}
-			else
-			{
-				this.wait.Close();
-			}
-			this.timer1.Stop();
+			this.wait.Close();
 		}
 
 		private void btn_Browse_Click(object sender, EventArgs e)
@@ -572,7 +570,9 @@ namespace DALNETOR.ConsoleForms
 			Button button = sender as Button;
 			try
 			{
+                System.Drawing.Image old = button.BackgroundImage;
                 button.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -585,7 +585,9 @@ namespace DALNETOR.ConsoleForms
 			Button button = sender as Button;
 			try
 			{
+                System.Drawing.Image old = button.BackgroundImage;
                 button.BackgroundImage =System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
 			}
 			catch (Exception ex)
 			{

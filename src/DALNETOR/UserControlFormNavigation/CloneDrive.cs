@@ -283,7 +283,9 @@ namespace DALNETOR.UserControlFormNavigation
                 // The path is built from the program folder. A missing file is only logged and the
                 // button keeps its current image. These handlers are shared by the Previous, Next
                 // and Cancel buttons.
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {
@@ -297,7 +299,9 @@ namespace DALNETOR.UserControlFormNavigation
             Button btn = sender as Button;
             try
             {
+                Image old = btn.BackgroundImage;
                 btn.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {
@@ -389,15 +393,17 @@ namespace DALNETOR.UserControlFormNavigation
 
         private void getMessageEv()
         {
-            // The timer starts before ShowDialog because ShowDialog blocks. timer2's ticks run
-            // inside the dialog's message loop, and they are what close it.
+            // The timer starts before ShowDialog because ShowDialog blocks. timer2's tick runs
+            // inside the dialog's message loop, and it is what closes it.
             wait = new MessageLoadFormWait();
             timer2.Start();
             wait.ShowDialog();
+            wait.Dispose();
         }
 
         private void timer2_Tick(object sender, EventArgs e)
         {
+            timer2.Stop();
             // The err node must exist in this reply, because its InnerText is read directly. An
             // err of "0" means the disk list loaded.
             string xmlString = axSelDisk1.DoRequest(1, "<xml><type>1</type><backup></backup><selType></selType></xml>");
@@ -409,17 +415,10 @@ namespace DALNETOR.UserControlFormNavigation
                 string errInfo = ErrorInfoRes.ErrorrInfoCode(xmlString);
                 if (errInfo != "")
                 {
-                    // After a nonzero err with a message, the return skips timer2.Stop, so the
-                    // request is retried every 500 ms and the message may appear again.
                     CYMessageBox.Show(errInfo, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
-                    return;
                 }
             }
-            else
-            {
-                wait.Close();
-            }
-            timer2.Stop();
+            wait.Close();
         }
 
         private delegate void getMessageType();

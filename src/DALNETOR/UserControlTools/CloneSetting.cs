@@ -158,7 +158,9 @@ namespace DALNETOR.UserControlTools
             Button but = sender as Button;
             try
             {
+                System.Drawing.Image old = but.BackgroundImage;
                 but.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception er)
             {
@@ -170,7 +172,9 @@ namespace DALNETOR.UserControlTools
             Button but = sender as Button;
             try
             {
+                System.Drawing.Image old = but.BackgroundImage;
                 but.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception er)
             {
@@ -197,15 +201,21 @@ namespace DALNETOR.UserControlTools
         /// </summary>
         private void lbl_CloseImage_MouseMove(object sender, MouseEventArgs e)
         {
+            System.Drawing.Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = new System.Drawing.Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png");
+            if (old != null) old.Dispose();
         }
         private void lbl_CloseImage_MouseHover(object sender, EventArgs e)
         {
+            System.Drawing.Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = new System.Drawing.Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png");
+            if (old != null) old.Dispose();
         }
         private void lbl_CloseImage_MouseLeave(object sender, EventArgs e)
         {
+            System.Drawing.Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = new System.Drawing.Bitmap(Program.m_DMexePath + "Image\\\\tsclose.png");
+            if (old != null) old.Dispose();
         }
 
         private void panlTitle_MouseDown(object sender, MouseEventArgs e)
@@ -214,10 +224,10 @@ namespace DALNETOR.UserControlTools
             if (e.Button == MouseButtons.Left)
             {
                 // This stores where the cursor sits inside the window, negated. For example, a
-                // click at (40, 10) with a border of 4×4 gives (-44, -14). Adding that to the
+                // click at (40, 10) gives (-40, -10). Adding that to the
                 // screen cursor position keeps the window at the same spot under the pointer.
-                int xOffset = -e.X - SystemInformation.FrameBorderSize.Width;
-                int yOffset = -e.Y - SystemInformation.FrameBorderSize.Height;
+                int xOffset = -e.X;
+                int yOffset = -e.Y;
                 // The drag state lives in LoadMain's static fields, so it is shared with any other
                 // window that uses them.
                 LoadMain.mouseOffset = new Point(xOffset, yOffset);

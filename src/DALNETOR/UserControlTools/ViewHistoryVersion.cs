@@ -329,7 +329,7 @@ namespace DALNETOR.UserControlTools
             XmlNode xn = doc.DocumentElement;
             if (xn.SelectSingleNode("err").InnerText != "0")
             {
-                string strReturnValue = ErrorInfoRes.ErrorrInfoCode(stringXml);
+                string strReturnValue = ErrorInfoRes.ErrorrInfoCode(stringXmls);
                 if (strReturnValue != string.Empty)
                 {
                     CYMessageBox.Show(strReturnValue, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
@@ -433,7 +433,9 @@ namespace DALNETOR.UserControlTools
             Button button = sender as Button;
             try
             {
+                Image old = button.BackgroundImage;
                 button.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\" + "ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {
@@ -448,7 +450,9 @@ namespace DALNETOR.UserControlTools
             Button button = sender as Button;
             try
             {
+                Image old = button.BackgroundImage;
                 button.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\" + "ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception ex)
             {
@@ -474,17 +478,23 @@ namespace DALNETOR.UserControlTools
 
         private void lbl_CloseImage_MouseMove(object sender, MouseEventArgs e)
         {
+            System.Drawing.Image old = this.lbl_CloseImage.BackgroundImage;
             this.lbl_CloseImage.BackgroundImage = new System.Drawing.Bitmap(Program.m_DMexePath + "Image\\" + "\\tsclose_2.png");
+            if (old != null) old.Dispose();
         }
 
         private void lbl_CloseImage_MouseHover(object sender, EventArgs e)
         {
+            System.Drawing.Image old = this.lbl_CloseImage.BackgroundImage;
             this.lbl_CloseImage.BackgroundImage = new System.Drawing.Bitmap(Program.m_DMexePath + "Image\\" + "\\tsclose_2.png");
+            if (old != null) old.Dispose();
         }
 
         private void lbl_CloseImage_MouseLeave(object sender, EventArgs e)
         {
+            System.Drawing.Image old = this.lbl_CloseImage.BackgroundImage;
             this.lbl_CloseImage.BackgroundImage = new System.Drawing.Bitmap(Program.m_DMexePath + "Image\\" + "\\tsclose.png");
+            if (old != null) old.Dispose();
         }
 
         private void panlTitle_MouseDown(object sender, MouseEventArgs e)
@@ -493,11 +503,11 @@ namespace DALNETOR.UserControlTools
             {
                 int xOffset;
                 int yOffset;
-                // Negative grab point minus the frame border. Example: press at (40,10) with a 4×4
-                // border gives (-44,-14). With the cursor at (500,300) the form moves to
-                // (456,286), keeping the grab point under the cursor.
-                xOffset = -e.X - SystemInformation.FrameBorderSize.Width;
-                yOffset = -e.Y - SystemInformation.FrameBorderSize.Height;
+                // Negative grab point; the form has no frame border. Example: press at (40,10)
+                // gives (-40,-10). With the cursor at (500,300) the form moves to (460,290),
+                // keeping the grab point under the cursor.
+                xOffset = -e.X;
+                yOffset = -e.Y;
                 LoadMain.mouseOffset = new Point(xOffset, yOffset);
                 // Drag state lives in LoadMain and is shared with other windows. Only a
                 // left-button release clears it.

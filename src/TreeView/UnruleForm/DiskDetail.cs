@@ -66,9 +66,6 @@ namespace TreeView.UnruleForm
             this.cloneDiskName = cloneDiskName;
             this.VolumeNumber = volumeNum;
             this.Falg = Falg;
-            // From this point on, every resize rebuilds the volume panels, including the resizes
-            // that happen before Load.
-            this.isLoad = true;
         }
 
         /// <summary>
@@ -80,6 +77,8 @@ namespace TreeView.UnruleForm
             // InitializeControl can also show an error box and return early, and the remaining
             // steps still run after that.
             InitializeControl();
+            // From this point on, every resize rebuilds the volume panels; Load builds the first.
+            this.isLoad = true;
             Load_Control_Source();
             Load_Control_Image();
             // When Falg is 0, the history view is sent an empty partition so that it starts with
@@ -603,8 +602,8 @@ namespace TreeView.UnruleForm
         private void panel1_Click(object sender, EventArgs e)
         {
             // Double-click opens the drive root by passing "<letter>:" to the shell. Both panel
-            // and label senders carry the letter in Tag. A failure in the label branch is not
-            // caught here.
+            // and label senders carry the letter in Tag. When the shell cannot open it, nothing
+            // opens.
             try
             {
                 Panel pal_Volume = (Panel)sender;
@@ -613,9 +612,12 @@ namespace TreeView.UnruleForm
             }
             catch (Exception)
             {
-                Label lbl_Volume = (Label)sender;
-
-                System.Diagnostics.Process.Start(lbl_Volume.Tag.ToString() + ":");
+                Label lbl_Volume = sender as Label;
+                try
+                {
+                    if (lbl_Volume != null) System.Diagnostics.Process.Start(lbl_Volume.Tag.ToString() + ":");
+                }
+                catch (Exception) { }
             }
         }
 
@@ -631,8 +633,21 @@ namespace TreeView.UnruleForm
             if (this.isLoad)
             {
                 // Clearing first is required; otherwise a rebuild stacks a second set of panels on
-                // top of the old ones, and x restarts at 0 for them.
+                // top of the old ones, and x restarts at 0 for them. The old panels are disposed
+                // after, and so are the fonts and bar images that each volume made for itself.
+                Control[] parts = this.pal_VolumeContainer.Controls.Find("panel2", true);
                 this.pal_VolumeContainer.Controls.Clear();
+                foreach (Control part in parts)
+                {
+                    Control[] pieces = new Control[part.Controls.Count];
+                    part.Controls.CopyTo(pieces, 0);
+                    part.Parent.Dispose();
+                    foreach (Control piece in pieces)
+                    {
+                        if (piece is Label) piece.Font.Dispose();
+                        else piece.BackgroundImage.Dispose();
+                    }
+                }
                 InitializeControl();
             }
         }
