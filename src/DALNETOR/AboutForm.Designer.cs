@@ -10,6 +10,11 @@ namespace DALNETOR
             {
                 components.Dispose();
             }
+            if (disposing && panel2.BackgroundImage != null)
+            {
+                // The banner is loaded from file in Load and belongs to this form alone.
+                panel2.BackgroundImage.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -46,18 +46,24 @@ namespace DALNETOR
         private void lbl_CloseImage_MouseMove(object sender, MouseEventArgs e)
         {
             // The hover image is set on every mouse move as well as on hover.
+            Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + @"Image\\tsclose_2.png");
+            if (old != null) old.Dispose();
         }
 
         private void lbl_CloseImage_MouseHover(object sender, EventArgs e)
         {
+            Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + @"Image\\tsclose_2.png");
+            if (old != null) old.Dispose();
 
         }
 
         private void lbl_CloseImage_MouseLeave(object sender, EventArgs e)
         {
+            Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + @"Image\\tsclose.png");
+            if (old != null) old.Dispose();
 
         }
 
@@ -65,11 +71,10 @@ namespace DALNETOR
         {
             if (e.Button == MouseButtons.Left)
             {
-                // The offset includes the frame border size; with the form's moved location =
-                // cursor + offset, a press at (10, 5) with a 4-pixel border gives an offset of
-                // (-14, -9).
-                int xOffset = -e.X - SystemInformation.FrameBorderSize.Width;
-                int yOffset = -e.Y - SystemInformation.FrameBorderSize.Height;
+                // The form has no frame border; with the form's moved location = cursor +
+                // offset, a press at (10, 5) gives an offset of (-10, -5).
+                int xOffset = -e.X;
+                int yOffset = -e.Y;
                 // Drag state lives in static LoadMain fields, so it is shared with any other form
                 // using them.
                 LoadMain.mouseOffset = new Point(xOffset, yOffset);

@@ -123,7 +123,7 @@ namespace DALNETOR
         private ToolStripMenuItem BuildMenu()
         {
             ToolStripMenuItem menu = new ToolStripMenuItem(ReadXmlSource.ReadNodeString(1, "Menu_Main"));
-            menu.DropDownItems.Add(ReadXmlSource.ReadNodeString(1, "Menu_About"), null, delegate { new AboutForm().ShowDialog(); });
+            menu.DropDownItems.Add(ReadXmlSource.ReadNodeString(1, "Menu_About"), null, delegate { using (AboutForm about = new AboutForm()) about.ShowDialog(); });
             menu.DropDownItems.Add(ReadXmlSource.ReadNodeString(1, "Clone_Setting"), null, delegate { new CloneSetting().ShowDialog(); });
             menu.DropDownItems.Add(new ToolStripSeparator());
             menu.DropDownItems.Add(new ToolStripSeparator());
@@ -190,7 +190,7 @@ namespace DALNETOR
         {
             if (e.Button == MouseButtons.Left)
             {
-                mouseOffset = new Point(-e.X - SystemInformation.FrameBorderSize.Width, -e.Y - SystemInformation.FrameBorderSize.Height);
+                mouseOffset = new Point(-e.X, -e.Y);
                 isMouseDown = true;
             }
         }

@@ -48,7 +48,7 @@ namespace DALNETOR
             // removed.
             this.timer_Nav.Stop();
             this.timer_Progress.Stop();
-            this.panlControl.Panel2.Controls.Clear();
+            while (this.panlControl.Panel2.Controls.Count > 0) this.panlControl.Panel2.Controls[0].Dispose();
             UserControlFormNavigation.UserControlClone p = new UserControlFormNavigation.UserControlClone(this.panlControl);
             p.Dock = DockStyle.Fill;
             p.Location = new Point(0, 0);

@@ -33,7 +33,7 @@ namespace DALNETOR
         [DllImport("kernel32")]
         public static extern int GetPrivateProfileString(string section, string key, string def, byte[] Buffer, int size, string filePath);
         [DllImport("kernel32", EntryPoint = "WritePrivateProfileStringW", CharSet = CharSet.Unicode)]
-        public static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
+        public static extern int WritePrivateProfileString(string section, string key, string val, string filePath);
         [DllImport("kernel32")]
         public static extern bool WritePrivateProfileSection(string section, string keyAndValue, string filePath);
         [DllImport("kernel32")]
@@ -166,7 +166,7 @@ namespace DALNETOR
             DebugMsg("1", "", 0);
             if (arge.Length != 0)
             {
-                clickImagePath = arge[1].Trim();
+                clickImagePath = arge[0].Trim();
             }
             
             System.Windows.Forms.Application.EnableVisualStyles();
@@ -505,7 +505,7 @@ namespace DALNETOR
                 if (process.Id != current.Id)
                 {
                     if (Assembly.GetExecutingAssembly().Location.Replace(
-                    "/", "\\") == current.MainModule.FileName)
+                    "/", "\\") == process.MainModule.FileName)
                     {
                         return process;
                     }

@@ -30,6 +30,13 @@ namespace DALNETOR.Tests
         }
 
         [Fact]
+        public void StartWithAFileArgumentShowsTheHomePage()
+        {
+            App.Start(null, true, @"D:\Images\202611020915.vhd");
+            Assert.Equal(3, App.Jobs().Length);
+        }
+
+        [Fact]
         public void GreyedJobOpensNothing()
         {
             LoadMain window = App.Start();

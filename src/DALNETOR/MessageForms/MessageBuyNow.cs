@@ -64,7 +64,9 @@ namespace DALNETOR.MessageForms
             Button b = sender as Button;
             try
             {
+                Image old = b.BackgroundImage;
                 b.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Hover.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception)
             {
@@ -78,7 +80,9 @@ namespace DALNETOR.MessageForms
             Button b = sender as Button;
             try
             {
+                Image old = b.BackgroundImage;
                 b.BackgroundImage = Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\ButtonBG_Normal.png");
+                if (old != null) old.Dispose();
             }
             catch (Exception)
             {
@@ -124,17 +128,23 @@ namespace DALNETOR.MessageForms
         /// </summary>
         private void lbl_CloseImage_MouseMove(object sender, MouseEventArgs e)
         {
+            Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png");
+            if (old != null) old.Dispose();
         }
 
         private void lbl_CloseImage_MouseHover(object sender, EventArgs e)
         {
+            Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\\\tsclose_2.png");
+            if (old != null) old.Dispose();
         }
 
         private void lbl_CloseImage_MouseLeave(object sender, EventArgs e)
         {
+            Image old = lbl_CloseImage.BackgroundImage;
             lbl_CloseImage.BackgroundImage = new Bitmap(Program.m_DMexePath + "Image\\\\tsclose.png");
+            if (old != null) old.Dispose();
         }
 
         private void link_number_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -71,7 +71,9 @@ namespace DALNETOR.UserControlForm
         {
             // Runs on construction and again on every refresh (OnRef). Old "Btn_Item" buttons must
             // be removed before calling it again, or the list doubles.
+            Image logo = pal_Logo.BackgroundImage;
             pal_Logo.BackgroundImage = Image.FromFile(Program.m_DMexePath + @"Image\FSLogo.png");
+            if (logo != null) logo.Dispose();
             linkLabel1.Text = ReadXmlSource.ReadNodeString(1,@"Link_Free_Torranor");
             lbl_GoHome.Text = ReadXmlSource.ReadNodeString(1, @"Btn_GoHome");
             lbl_CloneDriveList.Text = ReadXmlSource.ReadNodeString(1, @"lbl_CloneDriveList");
@@ -387,7 +389,17 @@ namespace DALNETOR.UserControlForm
             {
                 try
                 {
+                    // The job button goes with its close button, and so do their images and font.
+                    GlassButton item = (GlassButton)panel1.Controls["Btn_Item"];
                     panel1.Controls.RemoveByKey("Btn_Item");
+                    if (item != null)
+                    {
+                        GlassButton close = (GlassButton)item.Controls[0];
+                        item.Dispose();
+                        item.Image.Dispose();
+                        close.Image.Dispose();
+                        item.Font.Dispose();
+                    }
                 }
                 catch (Exception E)
                 {
@@ -401,7 +413,7 @@ namespace DALNETOR.UserControlForm
             // Counts the Volume nodes of the selected disk in the detail reply. That count is
             // passed to the detail page.
             int i = GetVolumeByID(cloneDiskID, strXml);
-            splitContainer1.Panel2.Controls.Clear();
+            while (splitContainer1.Panel2.Controls.Count > 0) splitContainer1.Panel2.Controls[0].Dispose();
             // Re-enables the job button that Btn_Item_Click disabled while waiting for this reply.
             gbButtonItem.Enabled = true;
 
@@ -540,7 +552,7 @@ namespace DALNETOR.UserControlForm
         #endregion
         private void lbl_GoHome_Click(object sender, EventArgs e)
         {
-            splitContainer1.Panel2.Controls.Clear();
+            while (splitContainer1.Panel2.Controls.Count > 0) splitContainer1.Panel2.Controls[0].Dispose();
             UserControlFormNavigation.UserControlClone uc = new UserControlFormNavigation.UserControlClone(splitContainer1);
             uc.Dock = DockStyle.Fill;
             uc.Location = new Point(0, -10);
