@@ -181,7 +181,8 @@ namespace DALNETOR.Tests
             Window.BeginInvoke(new Action(item.PerformClick));
         }
 
-        private static void Raise(Control control, string method, EventArgs e)
+        /// <summary>Raises a control's event through its On method; call on the UI thread.</summary>
+        public static void Raise(Control control, string method, EventArgs e)
         {
             control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null)
                 .Invoke(control, new object[] { e });

@@ -62,9 +62,8 @@ namespace DALNETOR.Tests
             OpenJob("System Mirror");
             DiskDetail disk = App.Control<DiskDetail>("DiskDetail");
             Control[] volume = App.Get(() => new[] { disk.Controls.Find("panel2", true)[0], disk.Controls.Find("lbl_Use", true)[0] });
-            MethodInfo doubleClick = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
             // The shell here cannot open a drive "D:".
-            foreach (Control part in volume) App.Do(() => doubleClick.Invoke(part, new object[] { EventArgs.Empty }));
+            foreach (Control part in volume) App.Do(() => App.Raise(part, "OnDoubleClick", EventArgs.Empty));
             App.Do(() => disk.Width += 40);
             Assert.True(volume[0].IsDisposed);
             Assert.Equal(new[] { "(D:)|1.00 T NTFS|Used: 512.00 G|True|0.5", "(E:)|838.00 G NTFS|Used: 0|True|0" }, Volumes());

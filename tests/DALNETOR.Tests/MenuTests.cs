@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using DALNETOR.MessageForms;
 using DALNETOR.UserControlTools;
@@ -38,8 +37,7 @@ namespace DALNETOR.Tests
             // Each move over the close image swaps in a new bitmap and lets the old one go.
             Control close = App.Control<Control>("lbl_CloseImage");
             System.Drawing.Image first = App.Get(() => close.BackgroundImage);
-            MethodInfo move = typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance);
-            App.Do(() => move.Invoke(close, new object[] { new MouseEventArgs(MouseButtons.None, 0, 2, 2, 0) }));
+            App.Do(() => App.Raise(close, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 2, 2, 0)));
             Assert.Throws<ArgumentException>(() => first.Width);
             CloseByItsImage<CloneSetting>();
             App.Click(Entry(5));
