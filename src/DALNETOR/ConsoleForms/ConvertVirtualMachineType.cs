@@ -385,9 +385,9 @@ namespace DALNETOR.ConsoleForms
 			this.btn_cancel.Text = ReadXmlSource.ReadNodeString(1, "Button_Cancel");
 			this.chk_Shadow.Text = ReadXmlSource.ReadNodeString(1, "Clone_Use_Volume_ShadowCopy");
 			// Invoke runs the wait dialog on the UI thread if this is reached from another thread.
-			if (base.InvokeRequired)
+			if (this.InvokeRequired)
 			{
-				this.Invoke(new ConvertVirtualMachineType.getMessageType(this.getMessageEv));
+				this.Invoke(new getMessageType(this.getMessageEv));
 				return;
 			}
 			this.getMessageEv();
@@ -465,7 +465,7 @@ namespace DALNETOR.ConsoleForms
 		/// </summary>
 		private void txt_Path_TextChanged(object sender, EventArgs e)
 		{
-			if (!(this.txt_Path.Text != string.Empty))
+			if (this.txt_Path.Text == string.Empty)
 			{
 				this.btn_Next.Enabled = false;
 				return;
@@ -485,20 +485,20 @@ namespace DALNETOR.ConsoleForms
 			else
 			{
 				this.VirtualDetail.VirtualType = 2;
-				string xmlString2 = LoadMain.efbComOcx.DoRequest(25u, "<xml></xml>");
-				XmlDocument xmlDocument2 = new XmlDocument();
-				xmlDocument2.LoadXml(xmlString2);
-				XmlNode documentElement2 = xmlDocument2.DocumentElement;
-				XmlNode xmlNode2 = documentElement2.SelectSingleNode("err");
-				if (xmlNode2 != null && documentElement2.InnerText != "0")
+				string xmlString = LoadMain.efbComOcx.DoRequest(25u, "<xml></xml>");
+				XmlDocument xmlDocument = new XmlDocument();
+				xmlDocument.LoadXml(xmlString);
+				XmlNode documentElement = xmlDocument.DocumentElement;
+				XmlNode err = documentElement.SelectSingleNode("err");
+				if (err != null && documentElement.InnerText != "0")
 				{
 					CYMessageBox.Show(ReadXmlSource.ReadNodeString(0, "Convert_VMWare_Disk_Hint"), Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Information);
 					return;
 				}
 			}
 			this.VirtualDetail.FilePath = this.txt_Path.Text;
-			string xmlString3 = this.axSelDisk1.DoRequest(2u, "");
-			diskDetailResize diskDetailResize = this.getDiskDetail(xmlString3);
+			string diskXml = this.axSelDisk1.DoRequest(2u, "");
+			diskDetailResize diskDetailResize = this.getDiskDetail(diskXml);
 			// The disk reply carries its own dstname, and the path picked on this page replaces
 			// it.
 			diskDetailResize.Dstname = this.VirtualDetail.FilePath;
