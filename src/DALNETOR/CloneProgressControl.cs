@@ -46,7 +46,7 @@ namespace DALNETOR
             if (root.SelectSingleNode("err").InnerText != "0")
             {
                 timer1.Stop();
-                lbl_Percent.Text = ErrorInfoRes.ErrorrInfoCode(reply);
+                lbl_Percent.Text = ErrorInfoRes.ErrorInfoCode(reply);
                 Btn_Home.Enabled = true;
                 return;
             }

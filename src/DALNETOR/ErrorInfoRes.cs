@@ -11,7 +11,7 @@ namespace DALNETOR
         /// The text for the reply's err code, or "" when the reply has none or the code has no
         /// text.
         /// </summary>
-        public static string ErrorrInfoCode(string xml)
+        public static string ErrorInfoCode(string xml)
         {
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;

@@ -172,7 +172,7 @@ namespace DALNETOR
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.LoadXml(reply);
-            Navigation navigation = new Navigation(splitContainer1, timer_Nav, timer_Progress, ErrorInfoRes.ErrorrInfoCode(reply));
+            Navigation navigation = new Navigation(splitContainer1, timer_Nav, timer_Progress, ErrorInfoRes.ErrorInfoCode(reply));
             if (doc.DocumentElement.SelectSingleNode("err").InnerText != "0")
             {
                 navigation.ErrorOperate();

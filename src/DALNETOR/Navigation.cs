@@ -17,12 +17,12 @@ namespace DALNETOR
         /// <summary>
         /// Initialize search window class 
         /// </summary>
-        /// <param name="spanl">Control class SplitContainer </param>
+        /// <param name="panl">Control class SplitContainer </param>
         /// <param name="t_Navigate">Control class Time </param>
         /// <param name="t_Progress">Control class Time</param>
-        public Navigation(SplitContainer spanl,Timer t_Navigate,Timer t_Progress,string errorMsg)
+        public Navigation(SplitContainer panl,Timer t_Navigate,Timer t_Progress,string errorMsg)
         {
-            this.panlControl = spanl;
+            this.panlControl = panl;
             this.timer_Nav = t_Navigate;
             this.timer_Progress = t_Progress;
             this.error_Msg = errorMsg;

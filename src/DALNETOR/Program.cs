@@ -161,12 +161,12 @@ namespace DALNETOR
         public static RegisterInfoSn reg;
 
         [STAThread]
-        private static void Main(string[] arge)
+        private static void Main(string[] args)
         {
             DebugMsg("1", "", 0);
-            if (arge.Length != 0)
+            if (args.Length != 0)
             {
-                clickImagePath = arge[0].Trim();
+                clickImagePath = args[0].Trim();
             }
             
             System.Windows.Forms.Application.EnableVisualStyles();
@@ -241,7 +241,7 @@ namespace DALNETOR
             byte[] buffer = new byte[65533];
             // Get Writings From Profile into the Buffer Array of size BufferSize
             // 1st String specifies the Sub Section any we want to retrieve from
-            // The 3rd String is the Default String which is Retruend if the Section
+            // The 3rd String is the Default String which is returned if the Section
             // is not found 
             int buffLength = GetPrivateProfileString(section, null, "", buffer, buffer.GetUpperBound(0), m_DMexePath + "Config\\Config.ini");
             ArrayList alKeys = new ArrayList();
@@ -518,12 +518,12 @@ namespace DALNETOR
         private static extern bool ShowWindowAsync(IntPtr hWnd, int cmdShow);
         [DllImport("User32.dll")]
         private static extern bool SetForegroundWindow(IntPtr hWnd);
-        public static void HandRunningInstance(Process instrance, int nCmdShow)
+        public static void HandRunningInstance(Process instance, int nCmdShow)
         {
             // nCmdShow 1 is SW_SHOWNORMAL, which restores a minimised window before it is brought
             // to the front.
-            ShowWindowAsync(instrance.MainWindowHandle, nCmdShow);
-            SetForegroundWindow(instrance.MainWindowHandle);
+            ShowWindowAsync(instance.MainWindowHandle, nCmdShow);
+            SetForegroundWindow(instance.MainWindowHandle);
         }
 
         public static string clickImagePath = "";

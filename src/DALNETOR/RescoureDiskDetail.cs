@@ -58,7 +58,7 @@ namespace DALNETOR
             doc.LoadXml(reply);
             if (doc.DocumentElement.SelectSingleNode("err").InnerText != "0")
             {
-                CYMessageBox.Show(ErrorInfoRes.ErrorrInfoCode(reply), Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
+                CYMessageBox.Show(ErrorInfoRes.ErrorInfoCode(reply), Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
                 return;
             }
             OpenPage(new CloneProgressControl(panlControl, int.Parse(doc.DocumentElement.SelectSingleNode("task").InnerText)));

@@ -54,7 +54,7 @@ namespace WindowsFormsApplication3
         /// <summary> 
         /// Cleaning Resources
         /// </summary>
-        /// <param name="disposing">If Use Disposable Control，correct vplue;Otherwisefalse。</param>
+        /// <param name="disposing">true to release managed resources; otherwise false.</param>
         protected override void Dispose(bool disposing)
         {
             // The container is disposed only on explicit disposal, not from the finalizer path.

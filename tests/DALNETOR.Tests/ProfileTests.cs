@@ -34,8 +34,8 @@ namespace DALNETOR.Tests
             Assert.Equal("409", Program.registerInfo.ProductLanguage);
             Assert.Equal("0", Program.registerInfo.ProductGuid);
             Program.m_ErrFile = Program.m_DMexePath + "resource\\409\\EasyError.ini";
-            Assert.Equal("No disk was found.", ErrorInfoRes.ErrorrInfoCode("<xml><err>1003</err></xml>"));
-            Assert.Equal("", ErrorInfoRes.ErrorrInfoCode("<xml><err>77</err></xml>"));
+            Assert.Equal("No disk was found.", ErrorInfoRes.ErrorInfoCode("<xml><err>1003</err></xml>"));
+            Assert.Equal("", ErrorInfoRes.ErrorInfoCode("<xml><err>77</err></xml>"));
         }
     }
 }

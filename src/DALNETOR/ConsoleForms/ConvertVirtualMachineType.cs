@@ -414,7 +414,7 @@ namespace DALNETOR.ConsoleForms
 			// either way.
 			if (documentElement.SelectSingleNode("err").InnerText != "0")
 			{
-				string text = ErrorInfoRes.ErrorrInfoCode(xmlString);
+				string text = ErrorInfoRes.ErrorInfoCode(xmlString);
 				if (text != "")
 				{
 					CYMessageBox.Show(text, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);

@@ -21,13 +21,13 @@ namespace DALNETOR.UserControlForm
         /// Set to 1 when the OCX reports a successful job delete. It is reset to 0 on a delete
         /// error and after timer1 handles the delete.
         /// </summary>
-        public static int deleteTaskFalg = 0; //delete task and have Tasking,warning message
+        public static int deleteTaskFlag = 0; //delete task and have Tasking,warning message
         /// <summary>
         /// Mode for timer1_Tick. 0 means idle, 1 means a delete was confirmed so refresh and reload
         /// the home page, and 2 means a GUI-update notice of type 8 arrived so only refresh. The
         /// field is static, so every instance shares it.
         /// </summary>
-        public  static int falg = 0;
+        public  static int flag = 0;
 
         private SplitContainer splitContainer1;
         private IContainer components;
@@ -177,7 +177,7 @@ namespace DALNETOR.UserControlForm
                     closeImage_Gbutton.MouseLeave += new System.EventHandler(Btn_Item_Close_MouseLeave);
                     #region CloneDetail,设置任务左边每个列表的内容
                     CloneDetail cldDetail = new CloneDetail();
-                    this.InializeDefaultValue(cldDetail);
+                    this.InitializeDefaultValue(cldDetail);
                     cldDetail.Resize = dstDisk.SelectSingleNode(@"resize").InnerText;
                     cldDetail.DstID = dstDisk.SelectSingleNode(@"dstID").InnerText;
                     cldDetail.CloneType = dstDisk.SelectSingleNode(@"type").InnerText;
@@ -227,7 +227,7 @@ namespace DALNETOR.UserControlForm
                 }
             }
         }
- #region selectCloeImageMthod
+ #region selectCloseImageMethod
         private void Btn_Item_Close_MouseLeave(object sender, EventArgs e)
         {
             GlassButton button1 = (GlassButton)sender;
@@ -249,11 +249,11 @@ namespace DALNETOR.UserControlForm
 
             if (dr == DialogResult.Yes)
             {
-                // Starting the timer with falg = 1 makes the next tick (about 500 ms later)
+                // Starting the timer with flag = 1 makes the next tick (about 500 ms later)
                 // refresh the list and return Panel2 to the home page. This does not wait for the
                 // delete reply.
                 timer1.Start();
-                falg = 1;
+                flag = 1;
                 GlassButton gb1 = (GlassButton)sender;
                 LoadMain.efbComOcx.DoDispatch((int)eui3CfgCmd.en3CfgCmdCloneJobsDel, "<xml><task>" + gb1.Tag.ToString() + @"</task></xml>");
             }
@@ -300,20 +300,20 @@ namespace DALNETOR.UserControlForm
                 // is a failure.
                 if (root.SelectSingleNode("err").InnerText != "0")
                 {
-                    msg = ErrorInfoRes.ErrorrInfoCode(e.strEvent);
+                    msg = ErrorInfoRes.ErrorInfoCode(e.strEvent);
                     // The error is shown, and the flags reset, only when the code maps to a
                     // non-empty message.
                     if (msg != "")
                     {
-                        deleteTaskFalg = 0;
-                        falg = 0;
+                        deleteTaskFlag = 0;
+                        flag = 0;
                         CYMessageBox.Show(msg, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
                     }
 
                 }
                 else
                 {
-                    deleteTaskFalg = 1;
+                    deleteTaskFlag = 1;
                 }
             }
             else if(e.ulCmd.ToString()==((int)eui3CfgCmd.en3CfgCmdNoticeUpdGui).ToString()){
@@ -334,7 +334,7 @@ namespace DALNETOR.UserControlForm
             // Only notice type 8 triggers a refresh, deferred through timer1.
             if (root.SelectSingleNode("type").InnerText == "8")
             {
-                falg = 2;
+                flag = 2;
                 timer1.Start();
             }
      
@@ -352,7 +352,7 @@ namespace DALNETOR.UserControlForm
         private void timer1_Tick(object sender, EventArgs e)
         {
             //delete
-            if (falg == 1)
+            if (flag == 1)
             {
                 // The refresh is dispatched before the home page is rebuilt. The list itself is
                 // reloaded later, when the en3CfgCmdRefresh reply reaches OnRef.
@@ -363,15 +363,15 @@ namespace DALNETOR.UserControlForm
                 uc.Dock = DockStyle.Fill;
                 uc.Location = new Point(0, -10);
                 splitContainer1.Panel2.Controls.Add(uc);
-                deleteTaskFalg = 0;
-                falg = 0;
+                deleteTaskFlag = 0;
+                flag = 0;
                 timer1.Stop();
                 return;
             }
-            if (falg == 2)
+            if (flag == 2)
             {
                 LoadMain.efbComOcx.DoDispatch((int)eui3CfgCmd.en3CfgCmdRefresh, "<xml></xml>");
-                falg = 0;
+                flag = 0;
                 timer1.Stop();
                 return;
             }
@@ -380,11 +380,11 @@ namespace DALNETOR.UserControlForm
 
         /// <summary>
         /// RemoveByKey removes only the first control with that name, so it loops up to 99 times.
-        /// More than 99 job buttons would leave the extras behind. The count in g is not used.
+        /// More than 99 job buttons would leave the extras behind. The task count is not used.
         /// </summary>
         private void OnRef()
         {
-            int g = GetVolumeByID();
+            int taskCount = GetCloneTaskCount();
             for (int i = 0; i < 99; i++)
             {
                 try
@@ -478,7 +478,7 @@ namespace DALNETOR.UserControlForm
       
          }
         //获取克隆任务的个数
-        private int GetVolumeByID()
+        private int GetCloneTaskCount()
         {
             int count = 0;
             try
@@ -520,7 +520,7 @@ namespace DALNETOR.UserControlForm
         /// 初始化默认的参数
         /// </summary>
         /// <param name="detail"></param>
-        public void InializeDefaultValue(CloneDetail detail)
+        public void InitializeDefaultValue(CloneDetail detail)
         {
             detail.CloneType = "1";//1.clone 2.h2h
             detail.Src = "";

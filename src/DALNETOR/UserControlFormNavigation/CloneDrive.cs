@@ -65,7 +65,7 @@ namespace DALNETOR.UserControlFormNavigation
                     LeftItemExplorerBarServer.timer1.Start();
                         // The task id from the reply is passed back unchanged to dispatch 33.
                         LoadMain.efbComOcx.DoDispatch(33, "<xml><task>" + root.SelectSingleNode("task").InnerText + "</task></xml>");
-                    LeftItemExplorerBarServer.falg = 2;
+                    LeftItemExplorerBarServer.flag = 2;
                    
                 }
             }
@@ -94,7 +94,7 @@ namespace DALNETOR.UserControlFormNavigation
             XmlNode err = root.SelectSingleNode("err");
             if (err != null)
             {
-                string errInfo = ErrorInfoRes.ErrorrInfoCode(xmlString);
+                string errInfo = ErrorInfoRes.ErrorInfoCode(xmlString);
                 CYMessageBox.Show(errInfo, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
                 return null;
             }
@@ -134,10 +134,10 @@ namespace DALNETOR.UserControlFormNavigation
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
             {
-            if (LeftItemExplorerBarServer.deleteTaskFalg == 1)
+            if (LeftItemExplorerBarServer.deleteTaskFlag == 1)
             {                                      
                 this.timer1.Stop();
-                LeftItemExplorerBarServer.deleteTaskFalg = 0;
+                LeftItemExplorerBarServer.deleteTaskFlag = 0;
             }
         }
         /// <summary>
@@ -146,7 +146,7 @@ namespace DALNETOR.UserControlFormNavigation
         /// message, while 0 and any other negative code return true. For example, -9 returns true
         /// silently and 3 returns false silently.
         /// </summary>
-        public bool getSoucreString(int returnValue)
+        public bool getSourceString(int returnValue)
         {
             DialogResult result;
             switch (returnValue)
@@ -215,7 +215,7 @@ namespace DALNETOR.UserControlFormNavigation
         /// Same mapping for the resize flow, but only codes -1 to -4 show a message. Here -5
         /// returns true silently, and 2 returns false.
         /// </summary>
-        public bool getResizeSoucreString(int returnValue)
+        public bool getResizeSourceString(int returnValue)
         {
             switch (returnValue)
             {
@@ -316,7 +316,7 @@ namespace DALNETOR.UserControlFormNavigation
         /// Every field is stored as a string. Empty date fields and the "00" hour and minute are
         /// the unscheduled defaults.
         /// </summary>
-        public void InializeDefaultValue()
+        public void InitializeDefaultValue()
         {
             this.detail.CloneType = "1";
             this.detail.Src = "";
@@ -412,7 +412,7 @@ namespace DALNETOR.UserControlFormNavigation
             XmlNode root = doc.DocumentElement;
             if (root.SelectSingleNode("err").InnerText != "0")
             {
-                string errInfo = ErrorInfoRes.ErrorrInfoCode(xmlString);
+                string errInfo = ErrorInfoRes.ErrorInfoCode(xmlString);
                 if (errInfo != "")
                 {
                     CYMessageBox.Show(errInfo, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);

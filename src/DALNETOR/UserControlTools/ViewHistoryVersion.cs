@@ -35,11 +35,11 @@ namespace DALNETOR.UserControlTools
         private MessageLoadFormWaitVer wait;
 
         /// <summary>
-        /// Static, like timer1, stringXml and outPatition, so the static clickPatition can reach
+        /// Static, like timer1, stringXml and outPartition, so the static clickPartition can reach
         /// them. Each new dialog overwrites them, so only one instance should be open at a time.
         /// </summary>
         public static CloneDetail cloneDetails = new CloneDetail();
-        public static string outPatition = "";
+        public static string outPartition = "";
         /// <summary>
         /// Last raw version-list reply. timer1_Tick filters this copy instead of asking the engine
         /// again.
@@ -248,9 +248,9 @@ namespace DALNETOR.UserControlTools
             // Drops any reply cached by an earlier dialog, so a partition filter cannot show
             // another task's versions.
             stringXml = "";
-            DiskDetail diskdetai = new DiskDetail(strXml, diskID, VolumeNumber, cloneDiskName, cloneDetails,0);
-            diskdetai.Location = new Point(1, 1);
-            panel_Disk.Controls.Add(diskdetai);
+            DiskDetail diskDetail = new DiskDetail(strXml, diskID, VolumeNumber, cloneDiskName, cloneDetails,0);
+            diskDetail.Location = new Point(1, 1);
+            panel_Disk.Controls.Add(diskDetail);
             // The wait dialog is modal, so Load does not return until OnBandListView calls
             // wait.Close. If no command 34 reply arrives, the dialog stays up.
             if (this.InvokeRequired)
@@ -329,7 +329,7 @@ namespace DALNETOR.UserControlTools
             XmlNode xn = doc.DocumentElement;
             if (xn.SelectSingleNode("err").InnerText != "0")
             {
-                string strReturnValue = ErrorInfoRes.ErrorrInfoCode(stringXmls);
+                string strReturnValue = ErrorInfoRes.ErrorInfoCode(stringXmls);
                 if (strReturnValue != string.Empty)
                 {
                     CYMessageBox.Show(strReturnValue, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error);
@@ -378,9 +378,9 @@ namespace DALNETOR.UserControlTools
         /// An empty partition asks the engine for the full list again with the task number. Any
         /// other value filters the cached reply after the 500 ms tick.
         /// </summary>
-        public static void clickPatition(string patition) { 
-           outPatition= patition;
-           if (outPatition == "")
+        public static void clickPartition(string partition) { 
+           outPartition= partition;
+           if (outPartition == "")
            {
                LoadMain.efbComOcx.DoDispatch(34, "<xml><task>" + cloneDetails.Num + "</task></xml>");
            }
@@ -391,7 +391,7 @@ namespace DALNETOR.UserControlTools
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // Stopped first so each clickPatition produces exactly one refilter.
+            // Stopped first so each clickPartition produces exactly one refilter.
             timer1.Stop();
             try
             {
@@ -406,7 +406,7 @@ namespace DALNETOR.UserControlTools
                         {
                             // Exact, case-sensitive match, so the caller must pass the vol text as
                             // it appears in the reply.
-                            if (node.SelectSingleNode("vol").InnerText == outPatition) { 
+                            if (node.SelectSingleNode("vol").InnerText == outPartition) { 
                                 ListViewItem list = new ListViewItem(node.SelectSingleNode("time").InnerText);
                                 list.SubItems.Add(node.SelectSingleNode("folder").InnerText);
                                 listViewEx1.Items.Add(list);

@@ -24,7 +24,7 @@ namespace TreeView.UnruleForm
 
         private string diskID = "";
 
-        private int  Falg;
+        private int  Flag;
 
         private bool isLoad;
         private int VolumeNumber = 0;
@@ -57,7 +57,7 @@ namespace TreeView.UnruleForm
         /// <summary>
         /// 磁盘详细信息
         /// </summary>
-        public DiskDetail(string strXml, string diskID,int volumeNum,string cloneDiskName,CloneDetail cloneDetail,int Falg)
+        public DiskDetail(string strXml, string diskID,int volumeNum,string cloneDiskName,CloneDetail cloneDetail,int Flag)
         {
             InitializeComponent();
             this.strXml = strXml;
@@ -65,7 +65,7 @@ namespace TreeView.UnruleForm
             this.cloneDetail = cloneDetail;
             this.cloneDiskName = cloneDiskName;
             this.VolumeNumber = volumeNum;
-            this.Falg = Falg;
+            this.Flag = Flag;
         }
 
         /// <summary>
@@ -81,11 +81,11 @@ namespace TreeView.UnruleForm
             this.isLoad = true;
             Load_Control_Source();
             Load_Control_Image();
-            // When Falg is 0, the history view is sent an empty partition so that it starts with
+            // When Flag is 0, the history view is sent an empty partition so that it starts with
             // nothing selected.
-            if (Falg == 0)
+            if (Flag == 0)
             {
-                DALNETOR.UserControlTools.ViewHistoryVersion.clickPatition("");
+                DALNETOR.UserControlTools.ViewHistoryVersion.clickPartition("");
             }
         }
 
@@ -473,7 +473,7 @@ namespace TreeView.UnruleForm
                 }
                 else
                 {
-                    string errcode = ErrorInfoRes.ErrorrInfoCode(strXml);
+                    string errcode = ErrorInfoRes.ErrorInfoCode(strXml);
                     // An error with no mapped message is silent: nothing is shown and nothing is
                     // logged.
                     if (errcode != "")
@@ -568,7 +568,7 @@ namespace TreeView.UnruleForm
 
                 controlPanel = pal_Volume;
 
-                DALNETOR.UserControlTools.ViewHistoryVersion.clickPatition(pal_Volume.Tag.ToString());
+                DALNETOR.UserControlTools.ViewHistoryVersion.clickPartition(pal_Volume.Tag.ToString());
             }
             catch (Exception)
             {
@@ -589,7 +589,7 @@ namespace TreeView.UnruleForm
 
                     controlPanel = pal_VolumeP;
 
-                    DALNETOR.UserControlTools.ViewHistoryVersion.clickPatition(pal_VolumeP.Tag.ToString());
+                    DALNETOR.UserControlTools.ViewHistoryVersion.clickPartition(pal_VolumeP.Tag.ToString());
                 }
                 catch (Exception)
                 { return; }
