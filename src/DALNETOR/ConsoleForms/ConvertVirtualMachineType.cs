@@ -576,7 +576,7 @@ namespace DALNETOR.ConsoleForms
 			}
 			catch (Exception ex)
 			{
-				Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
+				Program.WriteLog((int)Program.LogType.error, this.Name + "-> Image lost:" + ex.Message);
 			}
 		}
 
@@ -591,7 +591,7 @@ namespace DALNETOR.ConsoleForms
 			}
 			catch (Exception ex)
 			{
-				Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
+				Program.WriteLog((int)Program.LogType.error, this.Name + "-> Image lost:" + ex.Message);
 			}
 		}
 

@@ -570,7 +570,7 @@ namespace DALNETOR.UserControlForm
             {
                 // The {0} in the link template is replaced by the product language. Any failure to
                 // start the link is ignored.
-                System.Diagnostics.Process.Start(string.Format(ReadXmlSource.ReadNodeString(5, "TBRLink_Main_TBR"),
+                System.Diagnostics.Process.Start(string.Format(ReadXmlSource.ReadNodeString((int)ReadXmlSource.NodeType.TBRLinkNode, "TBRLink_Main_TBR"),
                                                       Program.registerInfo.ProductLanguage));
             }
             catch (Exception eFileNotFound)

@@ -289,8 +289,7 @@ namespace DALNETOR.UserControlFormNavigation
             }
             catch (Exception ex)
             {
-                int level = 1;
-                Program.WriteLog(level, "Image lost:lost file " + Program.GetCurrentCodeFileName() + " lost line " + Program.GetCurrentCodeLineNumber());
+                Program.WriteLog((int)Program.LogType.warning, "Image lost:lost file " + Program.GetCurrentCodeFileName() + " lost line " + Program.GetCurrentCodeLineNumber());
             }
         }
 
@@ -305,8 +304,7 @@ namespace DALNETOR.UserControlFormNavigation
             }
             catch (Exception ex)
             {
-                int level = 1;
-                Program.WriteLog(level, "Image lost:lost file " + Program.GetCurrentCodeFileName() + " lost line " + Program.GetCurrentCodeLineNumber());
+                Program.WriteLog((int)Program.LogType.warning, "Image lost:lost file " + Program.GetCurrentCodeFileName() + " lost line " + Program.GetCurrentCodeLineNumber());
             }
         }
         #endregion

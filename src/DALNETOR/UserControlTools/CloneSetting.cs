@@ -164,7 +164,7 @@ namespace DALNETOR.UserControlTools
             }
             catch (Exception er)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + er.Message);
+                Program.WriteLog((int)Program.LogType.error, this.Name + "-> Image lost:" + er.Message);
             }
         }
         private void Btn_Next_MouseLeave(object sender, EventArgs e)
@@ -178,7 +178,7 @@ namespace DALNETOR.UserControlTools
             }
             catch (Exception er)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + er.Message);
+                Program.WriteLog((int)Program.LogType.error, this.Name + "-> Image lost:" + er.Message);
             }
         }
 

@@ -441,7 +441,7 @@ namespace DALNETOR.UserControlTools
             {
                 // On a missing image the button keeps its previous background and only a log entry
                 // is written.
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
+                Program.WriteLog((int)Program.LogType.error, this.Name + "-> Image lost:" + ex.Message);
             }
         }
 
@@ -456,7 +456,7 @@ namespace DALNETOR.UserControlTools
             }
             catch (Exception ex)
             {
-                Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message);
+                Program.WriteLog((int)Program.LogType.error, this.Name + "-> Image lost:" + ex.Message);
             }
         }
 

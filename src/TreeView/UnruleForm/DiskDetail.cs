@@ -115,7 +115,7 @@ namespace TreeView.UnruleForm
                 pal_VolumeContainer.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\Volume_PanelBg.png");
                 pal_VolumeSpace.BackgroundImage = System.Drawing.Image.FromFile(Program.m_DMexePath + "Image\\imageMain\\VolumeSpace_PanelBg.png");
             }
-            catch (Exception ex) { Program.WriteLog(2, this.Name + "-> Image lost:" + ex.Message); }
+            catch (Exception ex) { Program.WriteLog((int)Program.LogType.error, this.Name + "-> Image lost:" + ex.Message); }
 
         }
 
@@ -485,7 +485,7 @@ namespace TreeView.UnruleForm
 
             }
             catch (Exception ex)
-            { int logLevel = 4;  Program.WriteLog(logLevel, this.Name + "-> Disk management:" + ex.Message + ex.Source + ex.StackTrace); CYMessageBox.Show(ex.Message, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error); }
+            { Program.WriteLog(4, this.Name + "-> Disk management:" + ex.Message + ex.Source + ex.StackTrace); CYMessageBox.Show(ex.Message, Main.porjTitle, CYMessageBox.CYButtons.OK, CYMessageBox.CYIcon.Error); }
         }
 
         /// <summary>
