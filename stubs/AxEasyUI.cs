@@ -100,6 +100,11 @@ namespace AxEasyUILib
             return state.DocumentElement.SelectNodes("task").Cast<XmlNode>().FirstOrDefault(t => Value(t, "num") == num);
         }
 
+        private static XmlNode Disk(XmlDocument state, string id)
+        {
+            return state.DocumentElement.SelectNodes("Disk").Cast<XmlNode>().FirstOrDefault(d => Value(d, "ID") == id);
+        }
+
         private static XmlElement Add(XmlNode parent, string name, string text)
         {
             XmlElement e = parent.OwnerDocument.CreateElement(name);
@@ -138,7 +143,7 @@ namespace AxEasyUILib
                         }
                         return percent < 0 ? Error(ErrNoTask) : Ok("<percent>" + percent + "</percent>");
                     case AddCloneTask:
-                        if (root.SelectNodes("Disk").Cast<XmlNode>().All(d => Value(d, "ID") != Value(args, "src"))) return Error(ErrNoDisk);
+                        if (Disk(state, Value(args, "src")) == null) return Error(ErrNoDisk);
                         return Ok("<task>" + AddTask(state, args) + "</task>");
                     default:
                         return Error(ErrNoTask);
@@ -176,7 +181,7 @@ namespace AxEasyUILib
         /// <summary>The first lettered volume of a disk, where a mirror keeps its versions.</summary>
         private static string DriveOf(XmlDocument state, string diskId)
         {
-            XmlNode disk = state.DocumentElement.SelectNodes("Disk").Cast<XmlNode>().FirstOrDefault(d => Value(d, "ID") == diskId);
+            XmlNode disk = Disk(state, diskId);
             if (disk == null) return "";
             XmlNode volume = disk.SelectNodes("Volume").Cast<XmlNode>().FirstOrDefault(v => Value(v, "Letter") != "0");
             return volume == null ? "" : Value(volume, "Letter");
